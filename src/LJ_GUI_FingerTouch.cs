@@ -449,6 +449,7 @@ public class LJ_GUI_FingerTouch : MonoBehaviour {
 					LJ_SelectPage_Star_GO[1].SetActive(false);
 					LJ_SelectPage_Star_GO[2].SetActive(false);
 					lj_CheckStarCount_SelectPage_FUN(lj_level_count);
+					lj_CheckFork_Story_FUN(lj_level_count);
 					LJ_GUI_Page_SelectPage_GO.SetActive(true);	
 				}
 				else{
@@ -467,6 +468,7 @@ public class LJ_GUI_FingerTouch : MonoBehaviour {
 				LJ_SelectPage_Star_GO[1].SetActive(false);
 				LJ_SelectPage_Star_GO[2].SetActive(false);
 				lj_CheckStarCount_SelectPage_FUN(lj_level_count);
+				lj_CheckFork_Story_FUN(lj_level_count);
 				LJ_GUI_Page_SelectPage_GO.SetActive(true);
 			}
 			else{

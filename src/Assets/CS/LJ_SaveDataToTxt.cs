@@ -63,6 +63,11 @@ public class LJ_SaveDataToTxt : MonoBehaviour
 				ret = c10.Exists;
 				break;
 				
+			case "Mode3.txt":
+				FileInfo c11 = new FileInfo(Application.persistentDataPath + "//" + "Mode3.txt");
+				ret = c11.Exists;
+				break;
+				
 			default:
 				break;
 				

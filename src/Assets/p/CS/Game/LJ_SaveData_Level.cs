@@ -193,6 +193,13 @@ public class LJ_SaveData_Level : MonoBehaviour {
 		if(lj_Mode3[0] == "0" && lj_Check_Level_Clear_FUN(lj_Chapter_1_1[9]) == true && lj_Check_Level_Clear_FUN(lj_Chapter_2_1[9]) == true) lj_Mode3[0] = "1";
 		if(lj_Mode3[1] == "0" && lj_Check_Level_Clear_FUN(lj_Chapter_1_2[9]) == true && lj_Check_Level_Clear_FUN(lj_Chapter_2_2[9]) == true) lj_Mode3[1] = "1";
 		if(lj_Mode3[2] == "0" && lj_Check_Level_Clear_FUN(lj_Chapter_1_3[9]) == true && lj_Check_Level_Clear_FUN(lj_Chapter_2_3[9]) == true) lj_Mode3[2] = "1";
+
+		string tmpStr = "";
+		for(int i = 0; i < lj_Mode3.Length; i++) {
+			tmpStr += lj_Mode3[i];
+		}
+
+		LJ_SaveDataToTxt_CS.CreateFile("Mode3.txt", tmpStr);
 	}
 	
 	public void LJ_Chapter_1_1_FUN(int lj_nowstarcount, bool lj_clearsave) {
