@@ -100,6 +100,7 @@ public static class LJ_Example_Scene
 
         //Select Page
         GameObject lj_select = LJ_Box_FUN("GUI_Page_SelectPage", null, 0, 0, -2, 20, 12, 2, "LJ_SelectPage");
+        lj_select.tag = "GUI_Page_SelectPage";
         lj_select.SetActive(false);
         lj_touch.LJ_GUI_Page_SelectPage_GO = lj_select;
         lj_touch.LJ_Show_Level_TM = lj_warning.LJ_TXT_SelectPage_Level_TM = LJ_Text_FUN("LJ_Show_Level", lj_select, 0, 2, "");
@@ -115,6 +116,7 @@ public static class LJ_Example_Scene
 
         //Story Page
         GameObject lj_story = LJ_Box_FUN("GUI_Page_Story", null, 0, 0, -4, 20, 12, 2, "LJ_Story");
+        lj_story.tag = "GUI_Page_Story";
         lj_story.SetActive(false);
         lj_touch.LJ_GUI_Page_Story_GO = lj_story;
         lj_touch.LJ_Story_Name_TM = LJ_Text_FUN("LJ_Story_Name", lj_story, 0, 3, "");
@@ -201,8 +203,8 @@ public static class LJ_Example_Scene
             LJ_Button_FUN("Button_UpArrow", lj_view, 6, -3, 1), LJ_Button_FUN("Button_DownArrow", lj_view, 4, -3, 1),
             LJ_Button_FUN("Button_LeftArrow", lj_view, -6, -3, 1), LJ_Button_FUN("Button_RightArrow", lj_view, -4, -3, 1),
             LJ_Button_FUN("Button_ChangeColor", lj_view, 6, 3, 1) };
-        LJ_Box_FUN("Leave_Left", lj_view, -5, -3, 1.2f, 6, 4, 2, null).renderer.enabled = false;
-        LJ_Box_FUN("Leave_Right", lj_view, 5, -3, 1.2f, 6, 4, 2, null).renderer.enabled = false;
+        LJ_Box_FUN("Leave_Left", lj_view, -5, -3, 1.2f, 6, 4, 2, null).tag = "Leave_Left";
+        LJ_Box_FUN("Leave_Right", lj_view, 5, -3, 1.2f, 6, 4, 2, null).tag = "Leave_Right";
         lj_main.LJ_Mode3_Button_GO = lj_finger.LJ_Button_RightArrow_GO[4];
         lj_main.LJ_Mode3_Button_GO.SetActive(false);//Mode 3 Only
         lj_finger.LJ_isTest = true;//Keys Too
@@ -285,7 +287,9 @@ public static class LJ_Example_Scene
         GameObject lj_level = new GameObject(lj_name);
         lj_level.transform.parent = lj_parent.transform;
         lj_level.transform.localPosition = new Vector3(0, 0, lj_z);
-        new GameObject(lj_born).transform.parent = lj_level.transform;
+        GameObject lj_go = new GameObject(lj_born);
+        lj_go.transform.parent = lj_level.transform;
+        lj_go.transform.localPosition = Vector3.zero;
         LJ_Piece_FUN("LJ_Trap_Floor", lj_level, 10, -1, 60, 1, 1);
         LJ_Piece_FUN("LJ_Trap_Floor", lj_level, 20, 2.2f, 2, 0.5f, 1);//A Ceiling
         LJ_Piece_FUN("LJ_Trap_Wall", lj_level, -16, 2, 1, 6, 1);
@@ -298,14 +302,14 @@ public static class LJ_Example_Scene
         LJ_Trap_Disappear lj_disappear = LJ_Box_FUN("LJ_Trap_Disappear", lj_level, 16, 2.2f, 0, 2, 0.5f, 1, null).AddComponent<LJ_Trap_Disappear>();
         lj_disappear.LJ_Trap_Color = 1;
         lj_disappear.LJ_Texture = new Texture[] { new Texture("LJ_Disappear_Solid"), new Texture("LJ_Disappear_Gone") };
-        LJ_Piece_FUN("LJ_Trap_Finish", lj_level, 30, 0, 1, 1, 2).AddComponent<LJ_Trap_Finish>();
-
-        //Left : Button, Spike, Enemy, Mover
-        GameObject lj_go = LJ_Box_FUN("LJ_Trap_Button", lj_level, -3, -0.25f, 0, 1, 0.5f, 2, "LJ_Button_Up");
+        lj_go = LJ_Box_FUN("LJ_Trap_Button", lj_level, 24, -0.25f, 0, 1, 0.5f, 2, "LJ_Button_Up");
         lj_go.tag = "LJ_Trap_Button";
         LJ_Trap_Button lj_button = lj_go.AddComponent<LJ_Trap_Button>();
         lj_button.LJ_Trap_Color = 1;
         lj_button.LJ_Texture = new Texture[] { new Texture("LJ_Button_Up"), new Texture("LJ_Button_Down") };
+        LJ_Piece_FUN("LJ_Trap_Finish", lj_level, 30, 0, 1, 1, 2).AddComponent<LJ_Trap_Finish>();
+
+        //Left : Spike, Enemy, Mover
         lj_go = LJ_Box_FUN("LJ_Trap_Spiked", lj_level, -6, -0.25f, 0, 1, 0.5f, 0, "LJ_Spiked");
         lj_go.AddComponent<LJ_Trap_Spiked>().LJ_Trap_Color = 1;
         LJ_Box_FUN("LJ_Trap_Spiked_Injure", lj_go, 0, 0.5f, 0, 0.8f, 0.5f, 2, null).AddComponent<LJ_Trap_Spiked_Injure>();
