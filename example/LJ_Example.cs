@@ -60,7 +60,8 @@ public static class LJ_Example
         return float.Parse(lj_text, CultureInfo.InvariantCulture);
     }
 
-    private static void LJ_Touch_FUN(Vector2 lj_point, TouchPhase lj_phase, int lj_frames)
+    //Frames With One Touch In That Phase
+    public static void LJ_Touch_FUN(Vector2 lj_point, TouchPhase lj_phase, int lj_frames)
     {
         Touch lj_touch = new Touch();
         lj_touch.position = lj_point;

@@ -35,11 +35,7 @@ public class LJ_Test : IDisposable
     //One Frame With The Touch
     protected static void LJ_Touch_FUN(float x, float y, TouchPhase lj_phase)
     {
-        Touch lj_touch = new Touch();
-        lj_touch.position = new Vector2(x, y);
-        lj_touch.phase = lj_phase;
-        Input.SetTouches(lj_touch);
-        Engine.Frame();
+        LJ_Example.LJ_Touch_FUN(new Vector2(x, y), lj_phase, 1);
         Input.SetTouches();
     }
 
