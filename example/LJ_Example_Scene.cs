@@ -146,7 +146,7 @@ public static class LJ_Example_Scene
         lj_warning.LJ_GUI_Warning_GO = LJ_Box_FUN("LJ_GUI_Warning", null, 0, 0, -8, 12, 2, 0, "LJ_Warning");
         lj_warning.LJ_TXT_Warning_TM = LJ_Text_FUN("LJ_TXT_Warning", lj_warning.LJ_GUI_Warning_GO, 0, 0, "");
         lj_warning.LJ_TXT_Warning_2_TM = LJ_Text_FUN("LJ_TXT_Warning_2", lj_warning.LJ_GUI_Warning_GO, 0.05f, -0.05f, "");
-        lj_warning.LJ_EventWord_Color = "Clear 1 - 1 to open the white world.";
+        lj_warning.LJ_EventWord_Color = "Clear 1 - 10 to open the white world.";
         lj_warning.LJ_EventWord_Chapter_B = new string[5];
         lj_warning.LJ_EventWord_Chapter_W = new string[5];
         for (int i = 0; i < 5; i++)

@@ -366,7 +366,12 @@ public class LJ_GUI_FingerTouch : MonoBehaviour {
 								}
 								break;
 	                        case "Button_GameStart":
-	                            lj_SelectPage_StartGame();
+								if(lj_SaveData_CS.LJ_Player_SaveLife > 0){
+	                            	lj_SelectPage_StartGame();
+								}
+								else{
+									LJ_WarningSystem_CS.LJ_SettingAndShow_FUN("EnterLevel",0);
+								}
 	                            break;
 
                         }

@@ -412,20 +412,4 @@ public class LJ_Level_Test : LJ_Test
         LJ_Put_FUN(-6, 0, 0, "key RightArrow 300");
         Assert.Equal("300", LJ_Read_FUN("Mode3.txt"));
     }
-
-    [Fact]
-    public void LJ_Lose_A_Life_Test()
-    {
-        LJ_ToLevel_FUN();
-        LJ_SaveData_FUN().LJ_Player_SaveLife = 1;
-        LJ_Main_FUN().LJ_SubPlayerCountToSave();
-        Assert.Equal(0, LJ_SaveData_FUN().LJ_Player_SaveLife);
-        LJ_Main_FUN().LJ_SubPlayerCountToSave();
-        Assert.Equal(0, LJ_SaveData_FUN().LJ_Player_SaveLife);
-
-        Engine.Start("BlackWHite");
-        LJ_Play_FUN("wait 0.1");
-        LJ_Main_FUN().LJ_SubPlayerCountToSave();
-        Assert.Null(GameObject.Find("LJ_SaveData"));
-    }
 }

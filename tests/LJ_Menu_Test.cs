@@ -92,7 +92,7 @@ public class LJ_Menu_Test : LJ_Test
     {
         LJ_ToMap_FUN();
         LJ_Play_FUN("touch 8 -4");
-        Assert.Equal("Clear 1 - 1 to open the white world.", LJ_Warning_FUN());
+        Assert.Equal("Clear 1 - 10 to open the white world.", LJ_Warning_FUN());
 
         Engine.Start("Logo");
         LJ_Save_FUN("Chapter_1_1.txt", "4444444444");
@@ -232,6 +232,27 @@ public class LJ_Menu_Test : LJ_Test
         Assert.NotNull(GameObject.Find("LJ_Level_Mode3(Clone)"));
     }
 
+    //Entering A Level Costs A Life, Kept By The Save At The Return; None Left: Start Shows The Next Life's Time
+    [Fact]
+    public void LJ_Lives_Spent_Test()
+    {
+        LJ_SavePlayer_FUN(1, 0, 0);
+        LJ_ToLevel_FUN();
+        Assert.Equal(0, LJ_SaveData_FUN().LJ_Player_SaveLife);
+        LJ_Play_FUN("key RightArrow 300", "wait 4", "touch 0 0", "wait 0.1");
+        Assert.Equal("0", LJ_Menu_FUN<LJ_MainPage_HPTimer>().LJ_PlayerHP[0].text);
+        Assert.Equal("0", LJ_Read_FUN("Player.txt").Split('\n')[0]);
+        LJ_Play_FUN("touch -9 0", "touch 4 -3");
+        Assert.Equal("A new life in " + LJ_Menu_FUN<LJ_MainPage_HPTimer>().LJ_PlayerAddHPTime.text + " seconds.", LJ_Warning_FUN());
+        LJ_Play_FUN("wait 1.1");
+        Assert.Equal("Main", Application.loadedLevelName);
+
+        //The Shortcut Still Enters, Never Below 0
+        LJ_Play_FUN("key A", "wait 1.1");
+        Assert.Equal("BlackWHite", Application.loadedLevelName);
+        Assert.Equal(0, LJ_SaveData_FUN().LJ_Player_SaveLife);
+    }
+
     [Fact]
     public void LJ_Menu_Dialogs_Test()
     {
@@ -326,7 +347,7 @@ public class LJ_Menu_Test : LJ_Test
         Assert.Equal("2 - 1", lj_touch.LJ_LevelName_TM[0].text);
         Assert.False(LJ_Menu_FUN<LJ_MainPage_Level>().LJ_Fork_Level[1].activeSelf);
         Assert.Equal("4100000000", LJ_Read_FUN("Chapter_1_2.txt"));
-        Assert.Equal("3", LJ_Read_FUN("Player.txt").Split('\n')[0]);
+        Assert.Equal("2", LJ_Read_FUN("Player.txt").Split('\n')[0]);
     }
 
     [Fact]

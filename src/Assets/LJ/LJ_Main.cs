@@ -105,6 +105,7 @@ public class LJ_Main : MonoBehaviour
 			LJ_PlayerDeadCount = 0;
 			LJ_GameTimer = 0f;
 			LJ_CanAddDeadCount = true;
+			LJ_SubPlayerCountToSave();
 		}
 
 		void Update () 
