@@ -40,6 +40,7 @@ public class LJ_Launch_Test : LJ_Test
     [InlineData(1, 300, 10, 0, 0, 1, 310)]
     [InlineData(1, 700, 0, 0, 0, 2, 100)]
     [InlineData(1, 1300, 5, 0, 0, 3, 105)]
+    [InlineData(1, 500, 200, 0, 0, 2, 100)]
     [InlineData(1, 1900, 0, 0, 0, 4, 100)]
     [InlineData(0, 2500, 0, 0, 0, 4, 100)]
     [InlineData(1, 3100, 0, 0, 0, 5, 0)]

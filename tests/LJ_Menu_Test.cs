@@ -47,6 +47,18 @@ public class LJ_Menu_Test : LJ_Test
         Assert.Equal("4", LJ_Read_FUN("Player.txt").Split('\n')[0]);
         Assert.InRange(int.Parse(lj_hp.LJ_PlayerAddHPTime.text), 598, 600);
         Assert.Equal("0", lj_hp.LJ_PlayerStar[1].text);
+
+        //Saved 300 s Ago, Counted In The Hour Before (Or That Hour Of The Day Before): No Life Yet
+        foreach (int lj_hour in new int[] { -1, 23 })
+        {
+            System.DateTime lj_now = System.DateTime.Now;
+            LJ_SaveData_FUN().LJ_PlayerData[5] = (lj_now.Hour + lj_hour).ToString();
+            LJ_SaveData_FUN().LJ_PlayerData[6] = (lj_now.Minute + 55).ToString();
+            LJ_SaveData_FUN().LJ_PlayerData[7] = lj_now.Second.ToString();
+            LJ_Play_FUN("wait 0.1");
+            Assert.Equal("4", lj_hp.LJ_PlayerHP[0].text);
+            Assert.InRange(int.Parse(lj_hp.LJ_PlayerAddHPTime.text), 298, 300);
+        }
     }
 
     [Fact]

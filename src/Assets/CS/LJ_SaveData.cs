@@ -107,8 +107,8 @@ public class LJ_SaveData : MonoBehaviour
 		}
 		//获得当前时间和上次时间各自的（分钟转化成秒）  总的秒数
 		y = System.Convert.ToInt32(LJ_PlayerData[6]) * 60 + System.Convert.ToInt32(LJ_PlayerData[7]);
-		b = x - y;
-		//计算差值，这次-上次
+		b = x - y + System.Convert.ToInt32(LJ_PlayerData[8]);
+		//计算差值，这次-上次，加上次累积的秒数
 		if(b >= 3000) 
 		{
 			LJ_Player_SaveLife = LJ_Player_MaxLife;
@@ -170,8 +170,6 @@ public class LJ_SaveData : MonoBehaviour
 		{
 			LJ_Player_NextAddLifeTime = LJ_Player_NextAddLifeTime + b;
 		}
-		
-		LJ_Player_NextAddLifeTime = LJ_Player_NextAddLifeTime + System.Convert.ToInt32(LJ_PlayerData[8]);
 	}
 	
 	public void LJ_SaveData_Player_FUN() 
