@@ -200,6 +200,9 @@ public class LJ_Menu_Test : LJ_Test
         Assert.Equal("1 - 11", lj_touch.LJ_Show_Level_TM.text);
         Assert.True(lj_touch.LJ_SelectPage_Star_GO[1].activeSelf);
         Assert.False(lj_touch.LJ_SelectPage_Star_GO[2].activeSelf);
+        LJ_Play_FUN("touch -4 -3");
+        Assert.Equal("The black story of 1 - 11 is locked.", LJ_Warning_FUN());
+        Assert.False(lj_touch.LJ_GUI_Page_Story_GO.activeSelf);
 
         //Back From A Chapter 3 Level: The Upgrade
         Engine.Start("Logo");
