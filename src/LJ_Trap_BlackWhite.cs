@@ -56,7 +56,7 @@ public class LJ_Trap_BlackWhite : MonoBehaviour
             {
                 if (lj_nValue.name != "LJ_Player_Texture")
                 {
-                    lj_nValue.renderer.material.color = new Color(256.0f, 256.0f, 256.0f, 0.2734375f);
+                    lj_nValue.renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 0.2734375f);
                 }
             }
             LJ_GOS_Player[0].renderer.material.mainTexture = LJ_Player_CS.LJ_Animation_Texture_Save[2];

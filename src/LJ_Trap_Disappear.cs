@@ -23,6 +23,7 @@ public class LJ_Trap_Disappear : MonoBehaviour
     {
         LJ_ActionStatu = LJ_ActionStatu_Step1;
         LJ_Disappear_TimeMax = LJ_Disappear_TimeMax_Step1;
+        LJ_Disappear_DelayTime = LJ_Disappear_DelayTime_Step1;
         switch (LJ_ActionStatu)
         {
             case 0:

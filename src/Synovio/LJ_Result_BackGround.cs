@@ -68,7 +68,7 @@ public class LJ_Result_BackGround : MonoBehaviour {
 			if(lj_SaveData_CS.LJ_NowMode == 3)
 			{
 				LJ_TXT_Result_LevelNumber_TM.text = lj_SaveData_CS.LJ_NowTargetChapter.ToString()+" - "+11;
-				if(lj_SaveData_CS.LJ_NowMode == 0)
+				if(!LJ_Main_CS.LJ_NowIsWhiteMode)
 				{
 					LJ_TXT_Result_LevelNumber_TM.color = Color.white;
 					LJ_TXT_Result_StoryName_TM.color = Color.white;
