@@ -13,7 +13,14 @@ public static class LJ_Example
         string lj_line;
         while (!Application.isQuitting && (lj_line = System.Console.ReadLine()) != null)
         {//Until Quit Or End Of Input
-            LJ_Command_FUN(lj_line);
+            try
+            {
+                LJ_Command_FUN(lj_line);
+            }
+            catch (System.Exception lj_error) when (lj_error is System.FormatException || lj_error is System.ArgumentException || lj_error is System.IndexOutOfRangeException || lj_error is System.OverflowException)
+            {//A Bad Key Name, Number Or Missing Word
+                System.Console.WriteLine("Bad command: " + lj_line + " (" + lj_error.Message + ")");
+            }
         }
     }//Main() ---------
 
@@ -30,8 +37,9 @@ public static class LJ_Example
         {
             case "key"://Hold, Then Let Go
                 KeyCode lj_key = (KeyCode)System.Enum.Parse(typeof(KeyCode), lj_word[1], true);
+                int lj_hold = lj_word.Length > 2 ? int.Parse(lj_word[2]) : 1;
                 Input.SetKey(lj_key, true);
-                LJ_Frames_FUN(lj_word.Length > 2 ? int.Parse(lj_word[2]) : 1);
+                LJ_Frames_FUN(lj_hold);
                 Input.SetKey(lj_key, false);
                 LJ_Frames_FUN(1);
                 break;
