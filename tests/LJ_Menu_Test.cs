@@ -52,9 +52,10 @@ public class LJ_Menu_Test : LJ_Test
         foreach (int lj_hour in new int[] { -1, 23 })
         {
             System.DateTime lj_now = System.DateTime.Now;
-            LJ_SaveData_FUN().LJ_PlayerData[5] = (lj_now.Hour + lj_hour).ToString();
-            LJ_SaveData_FUN().LJ_PlayerData[6] = (lj_now.Minute + 55).ToString();
-            LJ_SaveData_FUN().LJ_PlayerData[7] = lj_now.Second.ToString();
+            string[] lj_data = LJ_SaveData_FUN().LJ_PlayerData;
+            lj_data[5] = (lj_now.Hour + lj_hour).ToString();
+            lj_data[6] = (lj_now.Minute + 55).ToString();
+            lj_data[7] = lj_now.Second.ToString();
             LJ_Play_FUN("wait 0.1");
             Assert.Equal("4", lj_hp.LJ_PlayerHP[0].text);
             Assert.InRange(int.Parse(lj_hp.LJ_PlayerAddHPTime.text), 298, 300);
