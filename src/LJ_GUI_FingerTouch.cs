@@ -181,9 +181,9 @@ public class LJ_GUI_FingerTouch : MonoBehaviour {
 										LJ_SelectPage_Star_GO[1].SetActive(false);
 										LJ_SelectPage_Star_GO[2].SetActive(false);
 							            lj_CheckStarCount_SelectPage_FUN(11);
-						            //Mode 3沒有故事
-						            LJ_Fork_Story[0].SetActive(true);
-						            LJ_Fork_Story[1].SetActive(true);
+							            //Mode 3沒有故事
+							            LJ_Fork_Story[0].SetActive(true);
+							            LJ_Fork_Story[1].SetActive(true);
 							            LJ_GUI_Page_SelectPage_GO.SetActive(true);
 							        } 
 								}
