@@ -382,7 +382,7 @@ public class LJ_GUI_FingerTouch : MonoBehaviour {
                }
                
                //建立滑鼠點擊
-               Vector3 mousePosition = (Vector3)touch.position;
+               Vector3 mousePosition = touch.position;
                Vector3 targetPosition = Camera.main.ScreenToWorldPoint(mousePosition);
                if (touch.phase == TouchPhase.Began)
                {

@@ -35,7 +35,7 @@ public class LJ_MainPage_HPTimer : MonoBehaviour {
 			if(lj_nowHP<5){
 				lj_start=true;
 				int tmpS=System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[5])*3600+System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[6])*60+System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[7]);
-				int tmpN=System.Convert.ToInt32(System.DateTime.Now.Hour)*3600+System.Convert.ToInt32(System.DateTime.Now.Minute)*60+System.Convert.ToInt32(System.DateTime.Now.Second);
+				int tmpN=System.DateTime.Now.Hour*3600+System.DateTime.Now.Minute*60+System.DateTime.Now.Second;
 				int tmpNeedtime =600-LJ_SaveData_CS.LJ_Player_NextAddLifeTime-(tmpN-tmpS+86400)%86400;
 				LJ_PlayerAddHPTime.text = tmpNeedtime.ToString();
 			}
@@ -55,7 +55,7 @@ public class LJ_MainPage_HPTimer : MonoBehaviour {
 		//判斷體力是否<5 (要做計時器)
 		if(lj_start && LJ_SaveData_CS!=null){
 			int tmpS=System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[5])*3600+System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[6])*60+System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[7]);
-			int tmpN=System.Convert.ToInt32(System.DateTime.Now.Hour)*3600+System.Convert.ToInt32(System.DateTime.Now.Minute)*60+System.Convert.ToInt32(System.DateTime.Now.Second);
+			int tmpN=System.DateTime.Now.Hour*3600+System.DateTime.Now.Minute*60+System.DateTime.Now.Second;
 			int tmpNeedtime =600-LJ_SaveData_CS.LJ_Player_NextAddLifeTime-(tmpN-tmpS+86400)%86400;//剩餘時間
 			if(tmpNeedtime <=0 || tmpNeedtime>600){
 				tmpNeedtime = 0;

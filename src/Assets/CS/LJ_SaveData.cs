@@ -79,10 +79,10 @@ public class LJ_SaveData : MonoBehaviour
 		
 		//这块主要是凑防止异常的
 		if(
-			System.Convert.ToInt32(LJ_PlayerData[2]) < System.Convert.ToInt32(System.DateTime.Now.Year)
-			|| System.Convert.ToInt32(LJ_PlayerData[3]) < System.Convert.ToInt32( System.DateTime.Now.Month)
-		 	|| System.Convert.ToInt32(LJ_PlayerData[4]) < System.Convert.ToInt32(System.DateTime.Now.Day)
-			|| System.Convert.ToInt32(LJ_PlayerData[5]) < System.Convert.ToInt32(System.DateTime.Now.Hour) - 1
+			System.Convert.ToInt32(LJ_PlayerData[2]) < System.DateTime.Now.Year
+			|| System.Convert.ToInt32(LJ_PlayerData[3]) < System.DateTime.Now.Month
+		 	|| System.Convert.ToInt32(LJ_PlayerData[4]) < System.DateTime.Now.Day
+			|| System.Convert.ToInt32(LJ_PlayerData[5]) < System.DateTime.Now.Hour - 1
 			|| System.Convert.ToInt32(LJ_PlayerData[8]) > 3000
 			|| System.Convert.ToInt32(LJ_PlayerData[8]) < 0
 			)
@@ -97,13 +97,13 @@ public class LJ_SaveData : MonoBehaviour
 		int y;			//之前的时间的总秒数
 		int x;			//这次开始的时间的总秒数
 		
-		if(System.Convert.ToInt32(System.DateTime.Now.Hour) - System.Convert.ToInt32(LJ_PlayerData[5]) == 1)
+		if(System.DateTime.Now.Hour - System.Convert.ToInt32(LJ_PlayerData[5]) == 1)
 		{
-			x = 3600 + System.Convert.ToInt32(System.DateTime.Now.Minute) * 60 + System.Convert.ToInt32(System.DateTime.Now.Second);	
+			x = 3600 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second;	
 		}
 		else
 		{
-			x = System.Convert.ToInt32(System.DateTime.Now.Minute) * 60 + System.Convert.ToInt32(System.DateTime.Now.Second);	
+			x = System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second;	
 		}
 		//获得当前时间和上次时间各自的（分钟转化成秒）  总的秒数
 		y = System.Convert.ToInt32(LJ_PlayerData[6]) * 60 + System.Convert.ToInt32(LJ_PlayerData[7]);
