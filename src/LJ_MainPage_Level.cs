@@ -330,10 +330,7 @@ public class LJ_MainPage_Level : MonoBehaviour {
 
 
         //確認有沒有更新的關卡
-        bool lj_check_mode3_new_bool = false;
-        lj_check_mode3_new_bool = lj_Check_Mode3_New_FUN();
-
-        if (lj_check_mode3_new_bool)
+        if (lj_Check_Mode3_New_FUN())
         {
             LJ_NewStar_Mode3.SetActive(true);
         }
@@ -342,10 +339,7 @@ public class LJ_MainPage_Level : MonoBehaviour {
             LJ_NewStar_Mode3.SetActive(false);
         }
 
-        bool lj_check_color_new_bool = false;
-        lj_check_color_new_bool = lj_Check_Color_New_FUN();
-
-        if (lj_check_color_new_bool)
+        if (lj_Check_Color_New_FUN())
         {
             LJ_NewStar_Color.SetActive(true);
         }
@@ -355,16 +349,7 @@ public class LJ_MainPage_Level : MonoBehaviour {
         }
 
 
-        bool lj_check_chapter1_new_bool = false;
-        bool lj_check_chapter2_new_bool = false;
-        bool lj_check_chapter3_new_bool = false;
-        bool lj_check_chapter4_new_bool = false;
-        lj_check_chapter1_new_bool = lj_Check_Chapter_New_FUN(1);
-        lj_check_chapter2_new_bool = lj_Check_Chapter_New_FUN(2);
-        lj_check_chapter3_new_bool = lj_Check_Chapter_New_FUN(3);
-        lj_check_chapter4_new_bool = lj_Check_Chapter_New_FUN(4);
-
-        if (lj_check_chapter1_new_bool)
+        if (lj_Check_Chapter_New_FUN(1))
         {
             LJ_NewStar_Chapter[0].SetActive(true);
         }
@@ -373,7 +358,7 @@ public class LJ_MainPage_Level : MonoBehaviour {
             LJ_NewStar_Chapter[0].SetActive(false);
         }
 
-        if (lj_check_chapter2_new_bool)
+        if (lj_Check_Chapter_New_FUN(2))
         {
             LJ_NewStar_Chapter[1].SetActive(true);
         }
@@ -381,7 +366,7 @@ public class LJ_MainPage_Level : MonoBehaviour {
         {
             LJ_NewStar_Chapter[1].SetActive(false);
         }
-        if (lj_check_chapter3_new_bool)
+        if (lj_Check_Chapter_New_FUN(3))
         {
             LJ_NewStar_Chapter[2].SetActive(true);
         }
@@ -390,7 +375,7 @@ public class LJ_MainPage_Level : MonoBehaviour {
             LJ_NewStar_Chapter[2].SetActive(false);
         }
 
-        if (lj_check_chapter4_new_bool)
+        if (lj_Check_Chapter_New_FUN(4))
         {
             LJ_NewStar_Chapter[3].SetActive(true);
         }
