@@ -32,7 +32,7 @@ public class LJ_MainPage_HPTimer : MonoBehaviour {
 			LJ_PlayerStar[0].text=LJ_PlayerStar[1].text = LJ_SaveData_CS.LJ_Player_SaveStar.ToString();
 
 			//判斷體力是否<5 (要做計時器)
-			if(lj_nowHP<5){
+			if(lj_nowHP<LJ_SaveData_CS.LJ_Player_MaxLife){
 				lj_start=true;
 				int tmpS=System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[5])*3600+System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[6])*60+System.Convert.ToInt32(LJ_SaveData_CS.LJ_PlayerData[7]);
 				int tmpN=System.DateTime.Now.Hour*3600+System.DateTime.Now.Minute*60+System.DateTime.Now.Second;
@@ -63,9 +63,9 @@ public class LJ_MainPage_HPTimer : MonoBehaviour {
 				//新增一管愛心
 				LJ_SaveData_CS.LJ_Player_NextAddLifeTime=0;
 				LJ_SaveData_CS.LJ_Player_SaveLife++;
-				if(LJ_SaveData_CS.LJ_Player_SaveLife>=5)
+				if(LJ_SaveData_CS.LJ_Player_SaveLife>=LJ_SaveData_CS.LJ_Player_MaxLife)
 				{		
-					LJ_SaveData_CS.LJ_Player_SaveLife = 5; //最高體力5
+					LJ_SaveData_CS.LJ_Player_SaveLife = LJ_SaveData_CS.LJ_Player_MaxLife; //最高體力5
 					lj_start=false;
 				}
 				LJ_PlayerHP[0].text=LJ_PlayerHP[1].text = LJ_SaveData_CS.LJ_Player_SaveLife.ToString ();
