@@ -198,11 +198,11 @@ public class LJ_FingerTouch : MonoBehaviour
 						if(lj_touch_count > 0 && lj_touch_count <= 2)
 						{
 								Touch lj_touch = Input.GetTouch(i);
-								Ray lj_huch_ray = LJ_Player_Camera.ScreenPointToRay(lj_touch.position);
+								Ray lj_touch_ray = LJ_Player_Camera.ScreenPointToRay(lj_touch.position);
 
 								if(lj_touch.phase == TouchPhase.Ended || lj_touch.phase == TouchPhase.Canceled)
 								{
-										if(Physics.Raycast(lj_huch_ray, out lj_hit, 50f))
+										if(Physics.Raycast(lj_touch_ray, out lj_hit, 50f))
 										{	
 												if(lj_hit.collider.gameObject.tag == "Button_ChangeColor")
 												{
@@ -274,7 +274,7 @@ public class LJ_FingerTouch : MonoBehaviour
 								}
 								if(lj_touch.phase == TouchPhase.Began || lj_touch.phase == TouchPhase.Moved)
 								{
-										if(Physics.Raycast(lj_huch_ray, out lj_hit, 50f))
+										if(Physics.Raycast(lj_touch_ray, out lj_hit, 50f))
 										{	
 												if(!lj_Button_Color_BOO && lj_hit.collider.gameObject.tag == "Button_ChangeColor")
 												{

@@ -4,7 +4,7 @@ public class LJ_GUI_Map_ArrowMove : MonoBehaviour
 {
 
 		private float lj_AddTime;
-		private bool lj_test;
+		private bool lj_isShrink;
 
 		void Start () 
 		{
@@ -13,7 +13,7 @@ public class LJ_GUI_Map_ArrowMove : MonoBehaviour
 
 		void Update () 
 		{
-				if(lj_test)
+				if(lj_isShrink)
 				{
 						if(lj_AddTime > 0f)
 						{
@@ -21,7 +21,7 @@ public class LJ_GUI_Map_ArrowMove : MonoBehaviour
 						}
 						else
 						{
-								lj_test = false;
+								lj_isShrink = false;
 								lj_AddTime = 0f;
 						}
 				}
@@ -33,7 +33,7 @@ public class LJ_GUI_Map_ArrowMove : MonoBehaviour
 						}
 						else
 						{
-								lj_test = true;
+								lj_isShrink = true;
 								lj_AddTime = 1f;
 						}
 				}
